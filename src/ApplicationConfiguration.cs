@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace DecriptografarSmart
+{
+    static class ApplicationConfiguration
+    {
+        /// <summary>
+        ///  Initializes application configuration.
+        /// </summary>
+        public static void Initialize()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.SetHighDpiMode(HighDpiMode.SystemAware);
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace DecriptografarSmart
+{
+    public partial class Form1 : Form
+    {
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private static string PrefixWord = "PREFIX";
+        private static string SuffixWord = "SUFFIX";
+        private static string Delimiter = "|";
+        public static string Encrypt(string input)
+        {
+            DateTime utcNow = DateTime.UtcNow;
+            DateTimeOffset utcNow2 = new DateTimeOffset(utcNow);
+            long secondsEpoch = utcNow2.ToUnixTimeSeconds();
+
+            PrefixWord = Convert.ToBase64String(
+            Encoding.UTF8.GetBytes(secondsEpoch.ToString()));
+
+            Delimiter = "|";
+
+            Delimiter = Convert.ToBase64String(
+            Encoding.UTF8.GetBytes(Delimiter));
+
+            string base64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(input));
+
+            string[] arrayBase64 = base64.Select((c, i) =>
+                    i % 4 == 0 ? base64.Substring(i, Math.Min(4, base64.Length - i)) ?? "" : null)
+                .Where(w => w is not null)
+                .ToArray();
+
+            string[] newArray = arrayBase64.Skip(1).Concat(arrayBase64.Take(1)).ToArray();
+            
+            DateTime utcNow3 = DateTime.UtcNow;
+            DateTimeOffset utcNow22 = new DateTimeOffset(utcNow3);
+            long secondsEpoch2 = utcNow22.ToUnixTimeSeconds();
+
+            SuffixWord = Convert.ToBase64String(
+            Encoding.UTF8.GetBytes(secondsEpoch2.ToString()));
+
+            string result = $"{PrefixWord}{Delimiter}{string.Join(Delimiter, newArray)}{Delimiter}{SuffixWord}";
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(result));
+        }
+
+        public static string Decrypt(string encrypted)
+        {
+            Delimiter = "|";
+            string delimiterBase64 = Convert.ToBase64String(
+            Encoding.UTF8.GetBytes(Delimiter));
+
+            encrypted = Encoding.UTF8.GetString(Convert.FromBase64String(encrypted));
+            string[] parts = encrypted.Split(new[] { delimiterBase64 }, StringSplitOptions.RemoveEmptyEntries);
+
+            if (parts.Length < 3)
+                throw new Exception("Formato inválido[1]!");
+
+            string firstItem = parts[0];
+            var firstItemBase64 = Encoding.UTF8.GetString(Convert.FromBase64String(firstItem));
+            long firstDate = long.Parse(firstItemBase64);
+            var firstDateUTC = DateTimeOffset.FromUnixTimeSeconds(firstDate).UtcDateTime;
+            string lastItem = parts[parts.Length - 1];
+            var lastItemBase64 = Encoding.UTF8.GetString(Convert.FromBase64String(lastItem));
+            long lastDate = long.Parse(lastItemBase64);
+            var lastDateUTC = DateTimeOffset.FromUnixTimeSeconds(lastDate).UtcDateTime;
+
+
+            if (firstDateUTC > lastDateUTC)
+                throw new Exception("Formato inválido[4]!");
+
+            string[] thecore = parts.Skip(1).Take(parts.Length - 2).ToArray();
+
+            string[] arrayBase64 = thecore.Skip(thecore.Length - 1).Concat(thecore.Take(thecore.Length - 1)).ToArray();
+
+            string returnstring = string.Join("", arrayBase64);
+
+            var returnstringbase64 = Encoding.UTF8.GetString(Convert.FromBase64String(returnstring));
+
+            return returnstringbase64;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                textBox2.Text = Encrypt(textBox1.Text);
+
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                textBox2.Text = Decrypt(textBox1.Text);
+
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+    }
+}
