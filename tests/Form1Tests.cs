@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DecriptografarSmart;
 using Xunit;
 
 namespace DecriptografarSmart.Tests
