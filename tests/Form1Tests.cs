@@ -9,6 +9,7 @@ namespace DecriptografarSmart.Tests
     public class Form1Tests
     {
         static string B64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
+        static string FromB64(string base64) => Encoding.UTF8.GetString(Convert.FromBase64String(base64));
 
         // Shows the window, types the input and clicks the named button, as a user would.
         static string Click(string button, string input)
@@ -29,10 +30,10 @@ namespace DecriptografarSmart.Tests
             string output = Click("button1", "Hello, World!");
             long after = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
-            string[] parts = Encoding.UTF8.GetString(Convert.FromBase64String(output))
+            string[] parts = FromB64(output)
                 .Split(new[] { B64("|") }, StringSplitOptions.None);
-            long first = long.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(parts[0])));
-            long last = long.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(parts[parts.Length - 1])));
+            long first = long.Parse(FromB64(parts[0]));
+            long last = long.Parse(FromB64(parts[parts.Length - 1]));
             Assert.InRange(first, before, last);
             Assert.InRange(last, first, after);
             // "Hello, World!" in Base64 is SGVs bG8s IFdv cmxk IQ==; the first chunk goes last.
