@@ -57,7 +57,9 @@ namespace DecriptografarSmart
             Encoding.UTF8.GetBytes(Delimiter));
 
             encrypted = Encoding.UTF8.GetString(Convert.FromBase64String(encrypted));
-            string[] parts = encrypted.Split(new[] { delimiterBase64 }, StringSplitOptions.RemoveEmptyEntries);
+            // A chunk equal to the encoded delimiter stands between two delimiters: mark it with the plain one.
+            string[] parts = encrypted.Replace(delimiterBase64 + delimiterBase64 + delimiterBase64, delimiterBase64 + Delimiter + delimiterBase64)
+                .Split(new[] { delimiterBase64 }, StringSplitOptions.None);
 
             if (parts.Length < 3)
                 throw new Exception("Formato inválido[1]!");
@@ -79,7 +81,7 @@ namespace DecriptografarSmart
 
             string[] arrayBase64 = thecore.Skip(thecore.Length - 1).Concat(thecore.Take(thecore.Length - 1)).ToArray();
 
-            string returnstring = string.Join("", arrayBase64);
+            string returnstring = string.Join("", arrayBase64).Replace(Delimiter, delimiterBase64);
 
             var returnstringbase64 = Encoding.UTF8.GetString(Convert.FromBase64String(returnstring));
 

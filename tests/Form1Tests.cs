@@ -45,6 +45,8 @@ namespace DecriptografarSmart.Tests
         {
             const string text = "Olá, criptografia com acentuação: ção!";
             Assert.Equal(text, Click("button2", Form1.Encrypt(text)));
+            // "abc|" ends in the chunk fA==, which is also the encoded delimiter.
+            Assert.Equal("abc|", Click("button2", Form1.Encrypt("abc|")));
         }
 
         [Fact]
