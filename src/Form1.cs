@@ -18,12 +18,10 @@ namespace DecriptografarSmart
         private static string Delimiter = "|";
         public static string Encrypt(string input)
         {
-            DateTime utcNow = DateTime.UtcNow;
-            DateTimeOffset utcNow2 = new DateTimeOffset(utcNow);
-            long secondsEpoch = utcNow2.ToUnixTimeSeconds();
+            long prefixSecondsEpoch = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
             PrefixWord = Convert.ToBase64String(
-            Encoding.UTF8.GetBytes(secondsEpoch.ToString()));
+            Encoding.UTF8.GetBytes(prefixSecondsEpoch.ToString()));
 
             Delimiter = "|";
 
@@ -39,12 +37,10 @@ namespace DecriptografarSmart
 
             string[] newArray = arrayBase64.Skip(1).Concat(arrayBase64.Take(1)).ToArray();
             
-            DateTime utcNow3 = DateTime.UtcNow;
-            DateTimeOffset utcNow22 = new DateTimeOffset(utcNow3);
-            long secondsEpoch2 = utcNow22.ToUnixTimeSeconds();
+            long suffixSecondsEpoch = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
             SuffixWord = Convert.ToBase64String(
-            Encoding.UTF8.GetBytes(secondsEpoch2.ToString()));
+            Encoding.UTF8.GetBytes(suffixSecondsEpoch.ToString()));
 
             string result = $"{PrefixWord}{Delimiter}{string.Join(Delimiter, newArray)}{Delimiter}{SuffixWord}";
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(result));
