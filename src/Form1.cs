@@ -61,12 +61,12 @@ namespace DecriptografarSmart
                 throw new Exception("Formato inválido[1]!");
 
             string firstItem = parts[0];
-            var firstItemBase64 = Encoding.UTF8.GetString(Convert.FromBase64String(firstItem));
-            long firstDate = long.Parse(firstItemBase64);
+            var firstItemText = Encoding.UTF8.GetString(Convert.FromBase64String(firstItem));
+            long firstDate = long.Parse(firstItemText);
             var firstDateUTC = DateTimeOffset.FromUnixTimeSeconds(firstDate).UtcDateTime;
             string lastItem = parts[parts.Length - 1];
-            var lastItemBase64 = Encoding.UTF8.GetString(Convert.FromBase64String(lastItem));
-            long lastDate = long.Parse(lastItemBase64);
+            var lastItemText = Encoding.UTF8.GetString(Convert.FromBase64String(lastItem));
+            long lastDate = long.Parse(lastItemText);
             var lastDateUTC = DateTimeOffset.FromUnixTimeSeconds(lastDate).UtcDateTime;
 
 
@@ -77,11 +77,11 @@ namespace DecriptografarSmart
 
             string[] arrayBase64 = thecore.Skip(thecore.Length - 1).Concat(thecore.Take(thecore.Length - 1)).ToArray();
 
-            string returnstring = string.Join("", arrayBase64).Replace(Delimiter, delimiterBase64);
+            string joinedBase64 = string.Join("", arrayBase64).Replace(Delimiter, delimiterBase64);
 
-            var returnstringbase64 = Encoding.UTF8.GetString(Convert.FromBase64String(returnstring));
+            var decrypted = Encoding.UTF8.GetString(Convert.FromBase64String(joinedBase64));
 
-            return returnstringbase64;
+            return decrypted;
         }
 
         private void button1_Click(object sender, EventArgs e)
