@@ -31,7 +31,7 @@ namespace DecriptografarSmart
             string base64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(input));
 
             string[] arrayBase64 = base64.Select((c, i) =>
-                    i % 4 == 0 ? base64.Substring(i, Math.Min(4, base64.Length - i)) ?? "" : null)
+                    i % 4 == 0 ? base64.Substring(i, Math.Min(4, base64.Length - i)) : null)
                 .Where(w => w is not null)
                 .ToArray();
 
